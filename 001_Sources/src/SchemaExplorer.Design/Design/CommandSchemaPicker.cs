@@ -1,0 +1,59 @@
+using System;
+using System.Drawing.Design;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using System.ComponentModel;
+
+namespace SchemaExplorer.Design 
+{
+	public class CommandSchemaPicker : UITypeEditor
+	{
+		private IWindowsFormsEditorService edSvc = null;
+		private CommandSchemaPickerUI picker = null;
+
+		public CommandSchemaPicker()
+		{
+		}
+
+		#region Implementation of UITypeEditor
+
+		public override object EditValue(ITypeDescriptorContext context,IServiceProvider provider, object value)
+		{
+			if(provider != null) 
+			{
+				edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+				if(edSvc != null) 
+				{
+				
+					if (picker == null)
+					{
+						picker = new CommandSchemaPickerUI();
+					}
+
+					picker.Start(edSvc, value);
+
+					edSvc.ShowDialog(picker);
+
+					if (picker.DialogResult == DialogResult.OK) 
+					{
+						value = picker.SelectedCommandSchema;
+					}
+
+					picker.End();
+				}
+			}
+
+			// This is to force the control containing the UITypeEditor to update itself!
+			context.PropertyDescriptor.SetValue(context.Instance, value);
+
+			return value;
+		}
+
+		public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+		{
+			return UITypeEditorEditStyle.DropDown;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,10 @@
+namespace SchemaExplorer
+{
+	public interface IIDbSchemaProviderEnumerator
+	{
+		IDbSchemaProvider Current { get; }
+		
+		bool MoveNext();
+		void Reset();
+	}
+}

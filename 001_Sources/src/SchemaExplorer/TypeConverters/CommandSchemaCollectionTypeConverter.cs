@@ -1,0 +1,198 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Xml;
+using System.ComponentModel;
+using System.Collections;
+using System.Resources;
+using System.Reflection;
+
+namespace SchemaExplorer
+{
+	public class CommandSchemaCollectionTypeConverter : TypeConverter
+	{
+		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		{			
+			if (sourceType == typeof(XmlNode)) 
+			{
+					return true;
+			}
+
+			return base.CanConvertFrom (context, sourceType);
+		}
+
+
+		public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+		{
+			if (destinationType == typeof(XmlNode)) 
+			{
+				return true;
+			}
+		
+			return base.CanConvertTo (context, destinationType);
+		}
+
+
+		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+		{			
+			if (value is XmlNode) 
+			{
+				XmlNode node = (XmlNode)value;
+				
+				string connectionString = "";
+				string providerType = "";
+				ArrayList commandNames = new ArrayList();
+
+				if (node.SelectSingleNode("ConnectionString") != null)
+				{
+					connectionString = node.SelectSingleNode("ConnectionString").InnerText;
+				}
+
+				if (node.SelectSingleNode("ProviderType") != null)
+				{
+					providerType = node.SelectSingleNode("ProviderType").InnerText;
+				}
+				
+				XmlNodeList list = node.SelectNodes("SelectedCommands/SelectedItem");
+				
+				if (list != null && list.Count > 0)
+				{
+					for (int i = 0; i < list.Count; i++)
+					{
+						NameValuePair pair = new NameValuePair();
+
+						if (list[i].SelectSingleNode("Owner") != null)
+						{
+							pair.name = list[i].SelectSingleNode("Owner").InnerText;
+						}
+
+						if (list[i].SelectSingleNode("Name") != null)
+						{
+							pair.value = list[i].SelectSingleNode("Name").InnerText;
+						}
+
+						commandNames.Add(pair);
+					}
+				}
+			
+				XmlNodeList list2 = node.SelectNodes("SelectedItem/Name");
+				
+				if (list2 != null && list2.Count > 0)
+				{
+					for (int i = 0; i < list2.Count; i++)
+					{						
+						NameValuePair pair = new NameValuePair();
+						pair.value = list2[i].InnerText;
+
+						commandNames.Add(pair);
+					}
+				}
+
+				if (connectionString.Length > 0 && providerType.Length > 0)
+				{	
+					DatabaseSchema database = new DatabaseSchema();
+					Type objectType = null;
+					string[] nameTokens = providerType.Split(',');
+
+					if (nameTokens.Length == 2)
+					{
+						Assembly assembly = Assembly.LoadWithPartialName(nameTokens[1]);
+						if (assembly != null)
+						{	
+							objectType = assembly.GetType(nameTokens[0]);
+						}
+					}
+					else
+					{
+						return null;
+					}
+
+					IDbSchemaProvider provider = (IDbSchemaProvider)Activator.CreateInstance(objectType);
+					database.Provider = provider;
+					database.ConnectionString = connectionString;
+
+					CommandSchema[] commandSchemas = new CommandSchema[commandNames.Count];
+	
+					for (int i = 0; i < commandNames.Count; i++)
+					{
+						if (((NameValuePair)commandNames[i]).name != null && ((NameValuePair)commandNames[i]).name.Trim().Length > 0)
+							commandSchemas[i] = database.Commands[((NameValuePair)commandNames[i]).name, ((NameValuePair)commandNames[i]).value];
+						else
+							commandSchemas[i] = database.Commands[((NameValuePair)commandNames[i]).value];
+					}
+
+					return new CommandSchemaCollection(commandSchemas);
+				}
+		
+				return null;
+			}
+			
+			return base.ConvertFrom (context, culture, value);
+		}
+
+
+		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+		{			
+			if (destinationType == typeof(XmlNode)) 
+			{
+				StringWriter sw = new StringWriter();
+				XmlTextWriter xw = new XmlTextWriter(sw);
+				CommandSchemaCollection commands = value as CommandSchemaCollection;
+
+				xw.WriteStartElement("SchemaItem");
+				if (commands != null && commands.Count > 0) 
+				{
+					// ConnectionString
+					xw.WriteStartElement("ConnectionString");
+					xw.WriteString(commands[0].Database.ConnectionString);
+					xw.WriteEndElement();
+
+					// ProviderType
+					xw.WriteStartElement("ProviderType");
+					xw.WriteString(commands[0].Database.Provider.GetType().FullName + "," + commands[0].Database.Provider.GetType().Assembly.GetName().Name);
+					xw.WriteEndElement();
+
+					// SelectedCommands
+					xw.WriteStartElement("SelectedCommands");
+					for (int i = 0; i < commands.Count; i++)
+					{
+						xw.WriteStartElement("SelectedItem");
+						
+						// Owner
+						xw.WriteStartElement("Owner");
+						xw.WriteString(commands[i].Owner);
+						xw.WriteEndElement();
+
+						// Name
+						xw.WriteStartElement("Name");
+						xw.WriteString(commands[i].Name);
+						xw.WriteEndElement();
+
+						xw.WriteEndElement();
+
+					}
+					xw.WriteEndElement();
+				}
+				xw.WriteEndElement();
+
+				string xml = sw.ToString();
+				sw.Close();
+				xw.Close();
+
+				XmlDocument xmlDocument = new XmlDocument();
+				xmlDocument.LoadXml(xml);
+			
+				return xmlDocument.SelectSingleNode("//SchemaItem");
+			}
+			
+			return base.ConvertTo (context, culture, value, destinationType);
+		}
+
+		private struct NameValuePair
+		{
+			public string name;
+			public string value;
+		}	
+		
+	}
+}

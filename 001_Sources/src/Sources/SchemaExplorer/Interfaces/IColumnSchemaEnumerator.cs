@@ -1,0 +1,10 @@
+namespace SchemaExplorer
+{
+	public interface IColumnSchemaEnumerator
+	{
+		ColumnSchema Current { get; }
+		
+		bool MoveNext();
+		void Reset();
+	}
+}

@@ -1,0 +1,10 @@
+namespace SchemaExplorer
+{
+	public interface ICommandResultColumnSchemaEnumerator
+	{
+		CommandResultColumnSchema Current { get; }
+		
+		bool MoveNext();
+		void Reset();
+	}
+}

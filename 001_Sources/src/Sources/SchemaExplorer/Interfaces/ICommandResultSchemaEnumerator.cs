@@ -1,0 +1,10 @@
+namespace SchemaExplorer
+{
+	public interface ICommandResultSchemaEnumerator
+	{
+		CommandResultSchema Current { get; }
+		
+		bool MoveNext();
+		void Reset();
+	}
+}

@@ -1,0 +1,10 @@
+namespace SchemaExplorer
+{
+	public interface ICommandSchemaEnumerator
+	{
+		CommandSchema Current { get; }
+		
+		bool MoveNext();
+		void Reset();
+	}
+}

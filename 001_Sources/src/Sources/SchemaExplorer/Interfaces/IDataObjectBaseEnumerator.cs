@@ -1,0 +1,10 @@
+namespace SchemaExplorer
+{
+	public interface IDataObjectBaseEnumerator
+	{
+		DataObjectBase Current { get; }
+		
+		bool MoveNext();
+		void Reset();
+	}
+}

@@ -1,0 +1,10 @@
+namespace SchemaExplorer
+{
+	public interface IDataSourceEnumerator
+	{
+		DataSource Current { get; }
+		
+		bool MoveNext();
+		void Reset();
+	}
+}

@@ -1,0 +1,12 @@
+namespace SchemaExplorer
+{
+	public interface IExtendedPropertyCollection
+	{
+		int Count { get; }
+		bool IsSynchronized { get; }
+		object SyncRoot { get; }
+		
+		void CopyTo(ExtendedProperty[] array, int arrayIndex);
+		IExtendedPropertyEnumerator GetEnumerator();
+	}
+}

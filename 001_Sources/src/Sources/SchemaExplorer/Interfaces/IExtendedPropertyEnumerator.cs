@@ -1,0 +1,10 @@
+namespace SchemaExplorer
+{
+	public interface IExtendedPropertyEnumerator
+	{
+		ExtendedProperty Current { get; }
+		
+		bool MoveNext();
+		void Reset();
+	}
+}

@@ -52,7 +52,7 @@ namespace SchemaExplorer
 					providerClass = node.SelectSingleNode("ProviderClass").InnerText;
 				}
 				
-				XmlNodeList tableNodeList = node.SelectNodes("Tables/Table");
+				XmlNodeList tableNodeList = node.SelectNodes("Tables/Table[Name]");
 				
 				if(tableNodeList != null && tableNodeList.Count > 0) {
 					for(int i = 0; i < tableNodeList.Count; i++) {

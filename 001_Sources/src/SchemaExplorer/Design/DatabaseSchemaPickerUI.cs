@@ -43,12 +43,12 @@ namespace SchemaExplorer.Design
 
 		public void Start(IWindowsFormsEditorService editorService, object value)
 		{
-			DatabaseSchema database = value as DatabaseSchema;
-
-			if (database != null)
+			// The boxes show what DatabaseSchemaTypeConverter stores, so that the DatabaseSchema getter reads it back.
+			if (value is DatabaseSchema)
 			{
-				providerTypeTextBox.Text = database.Provider.GetType().FullName + "," + database.Provider.GetType().Assembly.GetName().Name;
-				connectionStringTextBox.Text = database.ConnectionString;
+				XmlNode node = (XmlNode)TypeDescriptor.GetConverter(typeof(DatabaseSchema)).ConvertTo(value, typeof(XmlNode));
+				providerTypeTextBox.Text = node.SelectSingleNode("ProviderType").InnerText;
+				connectionStringTextBox.Text = node.SelectSingleNode("ConnectionString").InnerText;
 			}
 			else
 			{

@@ -74,11 +74,13 @@ namespace SchemaExplorer.Tests
 		[InlineData(typeof(ViewSchemaCollection))]
 		[InlineData(typeof(CommandSchema))]
 		[InlineData(typeof(CommandSchemaCollection))]
-		public void ConvertFromGivesNullWithoutConnectionStringOrProviderAssembly(Type type)
+		public void ConvertFromGivesNullWithoutConnectionStringOrLoadableProvider(Type type)
 		{
 			TypeConverter converter = TypeDescriptor.GetConverter(type);
 			Assert.Null(converter.ConvertFrom(TestDatabase.Node("", TestDatabase.ProviderType, "")));
 			Assert.Null(converter.ConvertFrom(TestDatabase.Node(TestDatabase.ConnectionString, "SchemaExplorer.PostgreSqlSchemaProvider", "")));
+			Assert.Null(converter.ConvertFrom(TestDatabase.Node(TestDatabase.ConnectionString, "SchemaExplorer.NoSuchProvider,PostgreSqlSchemaProvider", "")));
+			Assert.Null(converter.ConvertFrom(TestDatabase.Node(TestDatabase.ConnectionString, "SchemaExplorer.PostgreSqlSchemaProvider,NoSuchAssembly", "")));
 		}
 
 		[Theory]

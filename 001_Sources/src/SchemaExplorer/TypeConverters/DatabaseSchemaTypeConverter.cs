@@ -70,6 +70,9 @@ namespace SchemaExplorer
 						return null;
 					}
 
+					if (objectType == null)
+						return null;
+
 					IDbSchemaProvider provider = (IDbSchemaProvider)Activator.CreateInstance(objectType);
 					database.Provider = provider;
 					database.ConnectionString = connectionString;

@@ -73,6 +73,10 @@ namespace SchemaExplorer
 						return null;
 					}
 					
+					if(type == null) {
+						return null;
+					}
+					
 					IDbSchemaProvider provider = (IDbSchemaProvider)Activator.CreateInstance(type);
 					
 					database.Provider = provider;

@@ -41,7 +41,7 @@ namespace SchemaExplorer
 		
 				string connectionString = "";
 				string providerType = "";
-				ArrayList tableNames = new ArrayList();
+				ArrayList viewNames = new ArrayList();
 
 				if (node.SelectSingleNode("ConnectionString") != null)
 				{
@@ -71,7 +71,7 @@ namespace SchemaExplorer
 							pair.value = list[i].SelectSingleNode("Name").InnerText;
 						}
 
-						tableNames.Add(pair);
+						viewNames.Add(pair);
 					}
 				}
 			
@@ -84,7 +84,7 @@ namespace SchemaExplorer
 						NameValuePair pair = new NameValuePair();
 						pair.value = list2[i].InnerText;
 
-						tableNames.Add(pair);
+						viewNames.Add(pair);
 					}
 				}
 
@@ -114,14 +114,14 @@ namespace SchemaExplorer
 					database.Provider = provider;
 					database.ConnectionString = connectionString;
 
-					ViewSchema[] viewSchemas = new ViewSchema[tableNames.Count];
+					ViewSchema[] viewSchemas = new ViewSchema[viewNames.Count];
 	
-					for (int i = 0; i < tableNames.Count; i++)
+					for (int i = 0; i < viewNames.Count; i++)
 					{
-						if (((NameValuePair)tableNames[i]).name != null && ((NameValuePair)tableNames[i]).name.Trim().Length > 0)
-							viewSchemas[i] = database.Views[((NameValuePair)tableNames[i]).name, ((NameValuePair)tableNames[i]).value];
+						if (((NameValuePair)viewNames[i]).name != null && ((NameValuePair)viewNames[i]).name.Trim().Length > 0)
+							viewSchemas[i] = database.Views[((NameValuePair)viewNames[i]).name, ((NameValuePair)viewNames[i]).value];
 						else
-							viewSchemas[i] = database.Views[((NameValuePair)tableNames[i]).value];
+							viewSchemas[i] = database.Views[((NameValuePair)viewNames[i]).value];
 					}
 
 					return new ViewSchemaCollection(viewSchemas);

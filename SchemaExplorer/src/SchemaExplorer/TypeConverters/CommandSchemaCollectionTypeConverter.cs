@@ -75,14 +75,14 @@ namespace SchemaExplorer
 					}
 				}
 			
-				XmlNodeList list2 = node.SelectNodes("SelectedItem/Name");
+				XmlNodeList nameList = node.SelectNodes("SelectedItem/Name");
 				
-				if (list2 != null && list2.Count > 0)
+				if (nameList != null && nameList.Count > 0)
 				{
-					for (int i = 0; i < list2.Count; i++)
+					for (int i = 0; i < nameList.Count; i++)
 					{						
 						NameValuePair pair = new NameValuePair();
-						pair.value = list2[i].InnerText;
+						pair.value = nameList[i].InnerText;
 
 						commandNames.Add(pair);
 					}

@@ -1,6 +1,6 @@
 namespace SchemaExplorer
 {
-	// Named only by the typed-collection interfaces; no job uses them yet.
+	// Named only by the typed-collection interfaces.
 
 	public class IndexSchema
 	{
